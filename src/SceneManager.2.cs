@@ -44,6 +44,11 @@ public partial class SceneManager : MonoBehaviour {
         }
     }
 
+    // The wave schedule is L1Spawner's, on this object; this manager runs level 1.
+    private IEnumerator Spawn(object levelPhase, object unused) {
+        return ((L1Spawner)GetComponent(typeof(L1Spawner))).Spawn(1, levelPhase, difficulty);
+    }
+
     public virtual void EndGame() {
         Camera.main.SendMessage("fadeOut");
         Application.LoadLevel("WinScreen");
