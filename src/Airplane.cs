@@ -68,10 +68,8 @@ public void OnTriggerEnter ( Collider other  ){
 				if (explosion)
        			 	Instantiate(explosion, transform.position, transform.rotation);
 
-				// Messages go to the component named L2GameManager, which the GameManager object
-				// must carry.
-				GameManager.gameObject.GetComponent("L2GameManager").SendMessage("SubtractDamage",damageValue);
-				GameManager.gameObject.GetComponent("L2GameManager").SendMessage("levelPhase");
+				GameManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage",damageValue);
+				GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 				Destroy (gameObject);
 				audio.PlayOneShot(kaboom);
 		}
@@ -82,7 +80,7 @@ public void OnTriggerEnter ( Collider other  ){
 			hitsToDestroy = hitsToDestroy - 1;
 		}
 		if (other.gameObject.tag == "shields"){
-		GameManager.gameObject.GetComponent("L2GameManager").SendMessage("ShieldDamage",damageValue);
+		GameManager.gameObject.GetComponent("GameManager").SendMessage("ShieldDamage",damageValue);
 
 		Instantiate(hitEffect, transform.position, transform.rotation);
 		audio.PlayOneShot(hitSound);
@@ -98,8 +96,8 @@ if (hitsToDestroy <= 0)
             if (explosion)
                 Instantiate(explosion, transform.position, transform.rotation);
 				PowerUp();
-				GameManager.gameObject.GetComponent("L2GameManager").SendMessage("levelPhase");
-				GameManager.gameObject.GetComponent("L2GameManager").SendMessage("AddScore",pointValue);
+				GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
+				GameManager.gameObject.GetComponent("GameManager").SendMessage("AddScore",pointValue);
             Destroy(gameObject);
 			audio.PlayOneShot(kaboom);
         }

@@ -134,8 +134,6 @@ public void OnTriggerEnter ( Collider other  ){
 				if (explosion)
        			 	Instantiate(explosion, transform.position, transform.rotation);
 
-				// This ship messages a component named GameManager, not L2GameManager as Airplane
-				// does.
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage",damageValue);
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 				Destroy (gameObject);

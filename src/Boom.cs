@@ -23,9 +23,8 @@ public class Boom : MonoBehaviour {
 	// Use this for initialization
 	void Start() 
 	{
-		// Needs at least one object tagged "sceneManager", a different tag from the "GameManager"
-		// the hazards look up.
-		manager = GameObject.FindGameObjectsWithTag("sceneManager");
+		// Needs at least one object tagged "GameManager", the one the hazards look up.
+		manager = GameObject.FindGameObjectsWithTag("GameManager");
 		sceneManager = manager[0];
 	}
 	
@@ -58,7 +57,7 @@ public class Boom : MonoBehaviour {
 				// e.g. 3 units away gives -0.2 and 12 damage. Zero stays zero.
 				if (totalDamage <= 0)
 				   totalDamage*= -1;
-				sceneManager.gameObject.GetComponent("SceneManager").SendMessage("SubtractDamage", totalDamage);
+				sceneManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage", totalDamage);
 				print("Damage: " + totalDamage);
 			}
 			

@@ -330,7 +330,8 @@ public class GameManager : MonoBehaviour
 		// the SceneXUpdate tag count, so it can lag by up to one frame after the last kill.
 		if (reqs == 1 && currentLevel == 1 && totalEnemies == 0 && phase < 15) {
 			phase += 1;
-			level1SpawnerModel.gameObject.GetComponent<L1Spawner>().Spawn(currentLevel, phase, difficultyLevel);
+			L1Spawner spawner = level1SpawnerModel.gameObject.GetComponent<L1Spawner>();
+			spawner.StartCoroutine(spawner.Spawn(currentLevel, phase, difficultyLevel));
 			reqs = 0;
 		}
 		
@@ -339,7 +340,8 @@ public class GameManager : MonoBehaviour
 			endScene1 = true;
 			playerShield.gameObject.GetComponent("ShieldScript").SendMessage("Disable");
 			phase += 1;
-			level1SpawnerModel.gameObject.GetComponent<L1Spawner>().Spawn(currentLevel, phase, difficultyLevel);
+			L1Spawner spawner = level1SpawnerModel.gameObject.GetComponent<L1Spawner>();
+			spawner.StartCoroutine(spawner.Spawn(currentLevel, phase, difficultyLevel));
 			reqs = 0;
 			yield return new WaitForSeconds(6);
 			Camera.main.SendMessage("fadeOut");
