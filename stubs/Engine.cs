@@ -214,7 +214,8 @@ namespace UnityEngine
 			return all;
 		}
 
-		static List<MonoBehaviour> Running() => Behaviours().FindAll(b => b.started && b.enabled);
+		/// <summary>Started, enabled behaviours; an object whose Destroy is pending is called no more.</summary>
+		static List<MonoBehaviour> Running() => Behaviours().FindAll(b => b.started && b.enabled && !pendingDestroy.Contains(b.owner));
 
 		internal static List<Collider> Colliders()
 		{
@@ -252,7 +253,16 @@ namespace UnityEngine
 				}
 		}
 
+		static readonly Dictionary<(Type, string, int), MethodInfo> found = new Dictionary<(Type, string, int), MethodInfo>();
+
 		static MethodInfo Find(Type type, string name, int parameters)
+		{
+			if (!found.TryGetValue((type, name, parameters), out MethodInfo method))
+				found[(type, name, parameters)] = method = Search(type, name, parameters);
+			return method;
+		}
+
+		static MethodInfo Search(Type type, string name, int parameters)
 		{
 			for (; type != null; type = type.BaseType)
 				foreach (MethodInfo m in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
