@@ -124,7 +124,7 @@ public class Crystal : MonoBehaviour
 				if(totalDamage <= 0) totalDamage *= -1;
 			
 				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "SubtractDamage", new object[] {totalDamage}, typeof(MonoBehaviour));
-				// Player damage also calls levelPhase; shield damage does not.
+				// Player and shield damage both call levelPhase, since the burst removes the crystal.
 				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "levelPhase", new object[0], typeof(MonoBehaviour));
 			}
 			
@@ -140,6 +140,7 @@ public class Crystal : MonoBehaviour
 				UnityEngine.Object.Instantiate(hitEffect, transform.position, transform.rotation);
 				audio.PlayOneShot(hitSound);
 				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "ShieldDamage", new object[] {totalDamage}, typeof(MonoBehaviour));
+				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "levelPhase", new object[0], typeof(MonoBehaviour));
 			}
 			
 			if(col.CompareTag("largeAsteroid")){
@@ -255,7 +256,7 @@ public class Crystal : MonoBehaviour
 			UnityEngine.Object.Destroy(this.gameObject);
 			audio.PlayOneShot(kaboom);
 		
-			// Score and levelPhase are sent only here, not on the trigger path above.
+			// Score is sent only here; the trigger path above sends levelPhase only for player or shield damage.
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "AddScore", new object[] {pointValue}, typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "levelPhase", new object[0], typeof(MonoBehaviour));
 		}

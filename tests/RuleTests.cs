@@ -36,6 +36,27 @@ public class RuleTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
+	[Fact]
+	public void ACrystalThatBurstsOnTheShieldAsTheLastEnemyStillOpensTheNextWave()
+	{
+		StartLevel1();
+		WaitForWave();
+		GameObject crystal = Place(Spawner.crystal, new Vector3(-5, -4, 0));
+		Shoot(Tagged("largeAsteroid")[0]);
+		Engine.Run(0.1f);
+		foreach (GameObject small in Tagged("smallAsteroid"))
+			Shoot(small);
+		Engine.Run(2);
+		Assert.Equal(1, GameManager.phase);
+		crystal.transform.position = Saucer.transform.position + new Vector3(1, 0, 0);
+		Engine.Run(0.1f);
+		Assert.True(crystal == null);
+		Assert.Equal(70, GameManager.shieldHealth);
+		Engine.Run(1.5f);
+		Assert.Equal(2, GameManager.phase);
+		Assert.Empty(Engine.Errors);
+	}
+
 	[Theory]
 	[InlineData("Easy", 1)]
 	[InlineData("Normal", 2)]
