@@ -71,7 +71,7 @@ public void OnTriggerEnter ( Collider other  ){
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage",damageValue);
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 				Destroy (gameObject);
-				audio.PlayOneShot(kaboom);
+				AudioSource.PlayClipAtPoint(kaboom, transform.position);
 		}
 
 		if (other.gameObject.tag == "Bullet"){
@@ -99,7 +99,7 @@ if (hitsToDestroy <= 0)
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("AddScore",pointValue);
             Destroy(gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
         }
 
 

@@ -137,7 +137,7 @@ public void OnTriggerEnter ( Collider other  ){
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage",damageValue);
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 				Destroy (gameObject);
-				audio.PlayOneShot(kaboom);
+				AudioSource.PlayClipAtPoint(kaboom, transform.position);
 		}
 
 		if (other.gameObject.tag == "Bullet"){
@@ -162,7 +162,7 @@ if (hitsToDestroy <= 0)
             Instantiate(explosion, transform.position, transform.rotation);
 				PowerUp();
             Destroy(gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			// Destroy is deferred to the end of the frame, so the calls after it still run.
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("AddScore",pointValue);
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");

@@ -109,7 +109,7 @@ public void OnTriggerEnter ( Collider other  ){
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage",damageValue);
 				GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 				Destroy (gameObject);
-				audio.PlayOneShot(kaboom);
+				AudioSource.PlayClipAtPoint(kaboom, transform.position);
 		}
 
 		// Only counts down. Removal happens in selfDestruct once hitsToDestroy is 0 or below.
@@ -134,7 +134,7 @@ if (hitsToDestroy <= 0)
             Instantiate(explosion, transform.position, transform.rotation);
 				PowerUp();
             Destroy(gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("AddScore",pointValue);
 

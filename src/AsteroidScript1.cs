@@ -199,10 +199,10 @@ public class AsteroidScript1 : MonoBehaviour {
 			// re-check level progress.
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 				
-			// Destroy is deferred to the end of the frame, so the component still exists for the
-			// PlayOneShot call below.
+			// The explosion sound plays from its own object at this spot, so the Destroy does not
+			// cut it off.
 			Destroy(gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			
 		}
 		
@@ -271,7 +271,7 @@ public class AsteroidScript1 : MonoBehaviour {
 			Destroy(gameObject);
 			// Runs before the deferred Destroy takes effect, so the score and levelPhase messages
 			// still go out this frame.
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("AddScore", pointValue);
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 			
@@ -292,7 +292,7 @@ public class AsteroidScript1 : MonoBehaviour {
 			PowerUp();
 			
 			Destroy(gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("AddScore", pointValue);
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("levelPhase");
 		}

@@ -76,7 +76,7 @@ public class Astronauts : MonoBehaviour {
 	/// </summary>
 	private int transRandB;
 	/// <summary>
-	/// Starts moving up-right until the first wrap picks a new side.
+	/// Starts moving up-right until the first wrap picks a new side or a bounce turns it round.
 	/// </summary>
 	private Vector3 direction = new Vector3(1,1,0);	// Used to translate a Vector3 rather than x, y, or z explicitly
 	
@@ -237,12 +237,18 @@ public class Astronauts : MonoBehaviour {
 		// Make the bubble bounce in a different direction after contact with
 		// an asteroid
 		if(other.gameObject.tag == "largeAsteroid")
+		{
 			transRandB = Random.Range(1,5);
+			direction *= -1;
+		}
 		
         	// Make the bubble bounce in a different direction after contact with
         	// an asteroid
         	if(other.gameObject.tag == "smallAsteroid")
+        	{
         		transRandB = Random.Range(1,5);
+        		direction *= -1;
+        	}
 			
 		// Unlike the asteroid, this chain uses else-if, so a player contact skips the bullet and
 		// shield branches.
@@ -252,9 +258,9 @@ public class Astronauts : MonoBehaviour {
 			if(explosion)
 				Instantiate(explosion, transform.position, transform.rotation);
 			
-			// Destroy below is deferred to the end of the frame, so the audio source is still
-			// valid here.
-			audio.PlayOneShot(kaboom);
+			// The explosion sound plays from its own object at this spot, so the Destroy below does
+			// not cut it off.
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			
 			// Apply damage to player when it collides
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage", damageValue);
@@ -274,8 +280,9 @@ public class Astronauts : MonoBehaviour {
 		{
 			// Damage the shields and apply a sheild hit FX
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("ShieldDamage", damageValue);
-			// Int range gives a side number 1..4.
+			// Int range gives a side number 1..4; the bounce itself turns the direction round.
 			transRandB = Random.Range(1,5);
+			direction *= -1;
 			Instantiate(hitEffect, transform.position, transform.rotation);
 			audio.PlayOneShot(hitSound);
 		}
@@ -291,7 +298,7 @@ public class Astronauts : MonoBehaviour {
 		{
 			// Instantiate an explosion
 			Instantiate(explosion, transform.position, transform.rotation);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			PowerUp();
 			// Destroy is deferred, so the score and levelPhase messages below still run.
 			Destroy(gameObject);

@@ -53,10 +53,10 @@ public class Boom : MonoBehaviour {
 				// Apply damage based on how close the player is to the center of the 
 				// bomb explosion
 				totalDamage = (int)(damageValue * effect);
-				// A center beyond the radius gives negative damage, which is flipped positive,
-				// e.g. 3 units away gives -0.2 and 12 damage. Zero stays zero.
+				// A center beyond the radius gives negative damage, which counts as none,
+				// e.g. 3 units away gives -0.2 and 0 damage.
 				if (totalDamage <= 0)
-				   totalDamage*= -1;
+				   totalDamage = 0;
 				sceneManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage", totalDamage);
 				print("Damage: " + totalDamage);
 			}

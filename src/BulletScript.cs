@@ -95,126 +95,126 @@ public class BulletScript : MonoBehaviour
 	public virtual void  OnTriggerEnter ( Collider other   ){
 		//Large Asteroid Hit
 		if (other.gameObject.tag == "largeAsteroid") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 				UnityRuntimeServices.Invoke(other.transform.GetComponent("AsteroidScript1"), "selfDestruct1", new object[0], typeof(MonoBehaviour));
 				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
-			// The shot is destroyed before PlayOneShot, but destruction is deferred to end of
-			// frame, so the sound call still reaches this object's AudioSource.
+			// The hit sound plays from its own object at this spot, so destroying the shot does
+			// not cut it off.
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit2);
+			AudioSource.PlayClipAtPoint(hit2, transform.position);
 		}
 		
 		//Small Asteroid Hit
 		if (other.gameObject.tag == "smallAsteroid") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("AsteroidScript1"), "selfDestruct2", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit2);
+			AudioSource.PlayClipAtPoint(hit2, transform.position);
 		}
 		
 		//Airplane Hit
 		if (other.gameObject.tag == "airplane") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("Airplane"), "selfDestruct", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit6);
+			AudioSource.PlayClipAtPoint(hit6, transform.position);
 		}
 		
 		//FooFighter hit
 		if (other.gameObject.tag == "fooFighter") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("FooFighter"), "selfDestruct", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit3);
+			AudioSource.PlayClipAtPoint(hit3, transform.position);
 		}
 		
 		//Crystal hit
 		if (other.gameObject.tag == "crystal") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("Crystal"), "selfDestruct", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit4);
+			AudioSource.PlayClipAtPoint(hit4, transform.position);
 		}
 		
 		//Alien Ship A hit
 		if (other.gameObject.tag == "alienShipA") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("AlienShip_A"), "selfDestruct", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit5);
+			AudioSource.PlayClipAtPoint(hit5, transform.position);
 		}
 		
 		//Alien Ship B hit
 		if (other.gameObject.tag == "alienShipB") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("AlienShip_B"), "selfDestruct", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit5);
+			AudioSource.PlayClipAtPoint(hit5, transform.position);
 		}
 		
 		//Astronaut Hit
 		if (other.gameObject.tag == "astronaut") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("Astronauts"), "selfDestruct", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit3);
+			AudioSource.PlayClipAtPoint(hit3, transform.position);
 		}
 		
 		//Satellite Hit
 		if (other.gameObject.tag == "satellite") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("AsteroidScript1"), "selfDestruct2", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit6);
+			AudioSource.PlayClipAtPoint(hit6, transform.position);
 		}
 		
 		//Rocket Hit
 		if (other.gameObject.tag == "rocket") {
-			StartCoroutine(  PlayHitEffect() );
+			((MonoBehaviour)this.GameManager.gameObject.GetComponent(GameManagerName)).StartCoroutine(  PlayHitEffect() );
 			
 			UnityRuntimeServices.Invoke(other.transform.GetComponent("RocketScript"), "selfDestruct", new object[0], typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent(GameManagerName), "trackHits", new object[] {1}, typeof(MonoBehaviour));
 			
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(hit1);
+			AudioSource.PlayClipAtPoint(hit1, transform.position);
 		}
 		
 	}
 	
 	/// <summary>
-	/// Spawns a copy of the effect but toggles emission on the prefab reference, not on the copy;
-	/// the 0.15 s wait ends early if this shot is destroyed first.
+	/// Spawns a copy of the effect and lets the copy emit for 0.15 s. It runs on the GameManager,
+	/// since this shot is destroyed in the frame it hits.
 	/// </summary>
 	public virtual IEnumerator  PlayHitEffect (){
-		UnityEngine.Object.Instantiate(hitEffect, transform.position, transform.rotation);
-		this.hitEffect.particleEmitter.emit = true;
+		ParticleEmitter effect = (ParticleEmitter)UnityEngine.Object.Instantiate(hitEffect, transform.position, transform.rotation);
+		effect.emit = true;
 		yield return new WaitForSeconds(0.15f);
-		this.hitEffect.particleEmitter.emit = false;
+		effect.emit = false;
 	}
 }

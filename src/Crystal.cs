@@ -100,11 +100,13 @@ public class Crystal : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Any trigger contact bursts the crystal and hits everything within radius 2.5. Damage falls
-	/// off linearly: effect = 1 - distance / 2.5, so at 1 unit with damageValue 50 the effect is
-	/// 0.6 and damage is 30.
+	/// Any tagged trigger contact bursts the crystal and hits everything within radius 2.5. Damage
+	/// falls off linearly: effect = 1 - distance / 2.5, so at 1 unit with damageValue 50 the effect
+	/// is 0.6 and damage is 30. An untagged contact is ignored, as the asteroid ignores one.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider other   ){
+		if (other.gameObject.tag == "Untagged")
+			return;
 		Vector3 center = transform.position;
 			
 		// The sphere also finds this crystal's own collider, so its ApplyDamage runs and lowers
@@ -119,9 +121,8 @@ public class Crystal : MonoBehaviour
 				effect = 1 - (proximity/radius);
 				totalDamage = (int) (damageValue * effect);
 				
-				// Turns a negative result into a positive one; a distance just over the radius
-				// still gives near-zero damage.
-				if(totalDamage <= 0) totalDamage *= -1;
+				// A distance over the radius gives a negative result, which counts as no damage.
+				if(totalDamage <= 0) totalDamage = 0;
 			
 				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "SubtractDamage", new object[] {totalDamage}, typeof(MonoBehaviour));
 				// Player and shield damage both call levelPhase, since the burst removes the crystal.
@@ -135,10 +136,10 @@ public class Crystal : MonoBehaviour
 				effect = 1 - (proximity/radius);
 				totalDamage = (int) (damageValue * effect);
 				
-				if(totalDamage <= 0) totalDamage *= -1;
+				if(totalDamage <= 0) totalDamage = 0;
 				
 				UnityEngine.Object.Instantiate(hitEffect, transform.position, transform.rotation);
-				audio.PlayOneShot(hitSound);
+				AudioSource.PlayClipAtPoint(hitSound, transform.position);
 				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "ShieldDamage", new object[] {totalDamage}, typeof(MonoBehaviour));
 				UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "levelPhase", new object[0], typeof(MonoBehaviour));
 			}
@@ -209,7 +210,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("rocket")){
-				actionScript = (AsteroidScript1) col.GetComponent(typeof(AsteroidScript1));
+				actionScript = (RocketScript) col.GetComponent(typeof(RocketScript));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -226,10 +227,9 @@ public class Crystal : MonoBehaviour
 				UnityRuntimeServices.Invoke(actionScript, "ApplyDamage", new object[] {damageValue*effect}, typeof(MonoBehaviour));
 			}
 			
-			// An untagged collider in range stops the burst entirely: no explosion, no destroy,
-			// and later colliders are skipped.
+			// An untagged collider in range is skipped; the burst goes on to the next one.
 			if(col.CompareTag("Untagged"))
-				return;
+				continue;
 		}
 		
 		
@@ -240,21 +240,23 @@ public class Crystal : MonoBehaviour
 			UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
 		
 		UnityEngine.Object.Destroy(this.gameObject);
-		audio.PlayOneShot(kaboom);
+		AudioSource.PlayClipAtPoint(kaboom, transform.position);
 	}
 	
 	/// <summary>
 	/// Only pays points when hitsToDestroy has reached zero; with the default of 1, a single bullet
-	/// or burst is enough.
+	/// or burst is enough. The bullet that calls this counts its hit here too, so it pays whether
+	/// the bullet's trigger handler runs before the crystal's or after it.
 	/// </summary>
 	public virtual void  selfDestruct (){
+		hitsToDestroy = hitsToDestroy - 1;
 		if (hitsToDestroy <= 0) {
 			
 			if (explosion)
 				UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
 		
 			UnityEngine.Object.Destroy(this.gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 		
 			// Score is sent only here; the trigger path above sends levelPhase only for player or shield damage.
 			UnityRuntimeServices.Invoke(this.GameManager.gameObject.GetComponent("GameManager"), "AddScore", new object[] {pointValue}, typeof(MonoBehaviour));

@@ -91,7 +91,7 @@ public class EnemyBulletScript : MonoBehaviour
 		{
 		    UnityRuntimeServices.Invoke(GameManager.gameObject.GetComponent("GameManager"), "ShieldDamage", new object[] { damageValue }, typeof(MonoBehaviour));
 		    Destroy(gameObject);
-		    audio.PlayOneShot(hitSound);
+		    AudioSource.PlayClipAtPoint(hitSound, transform.position);
 		    Instantiate(hitEffect, transform.position, transform.rotation);
 		}
 	}

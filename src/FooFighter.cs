@@ -130,7 +130,7 @@ public class FooFighter : MonoBehaviour
 			UnityRuntimeServices.Invoke(GameManager.gameObject.GetComponent("GameManager"), "SubtractDamage", new object[] { damageValue }, typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(GameManager.gameObject.GetComponent("GameManager"), "levelPhase", new object[0], typeof(MonoBehaviour));
 			Destroy(gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 		}
 		// A bullet only decrements the counter. Removal and scoring happen in selfDestruct once it
 		// reaches zero.
@@ -142,7 +142,7 @@ public class FooFighter : MonoBehaviour
 		            Instantiate(hitEffect, transform.position, transform.rotation);
 		            audio.PlayOneShot(hitSound);
 		            if (transRandB == g) transRandB = false;
-		            if (transRandB == false) transRandB = true;
+		            else if (transRandB == false) transRandB = true;
 			    }
 		
 	}
@@ -157,7 +157,7 @@ public class FooFighter : MonoBehaviour
 			Instantiate(explosion, transform.position, transform.rotation);
 			PowerUp();
 			Destroy(gameObject);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			UnityRuntimeServices.Invoke(GameManager.gameObject.GetComponent("GameManager"), "AddScore", new object[] { pointValue }, typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(GameManager.gameObject.GetComponent("GameManager"), "levelPhase", new object[0], typeof(MonoBehaviour));
 		}

@@ -155,9 +155,12 @@ public class GameManager : MonoBehaviour
 	
 	/// <summary>
 	/// Restores Time.timeScale to 1 so a game quit from the pause menu does not leave the next
-	/// scene frozen.
+	/// scene frozen. Stops this manager's waiting coroutines, so a level end or wave check that was
+	/// pending does not run on at the menu, and clears the wave checks they had counted.
 	/// </summary>
 	public void ResetGame() {
+		StopAllCoroutines();
+		reqs = 0;
 		fadingMusic = true;
 		Camera.main.SendMessage("fadeOut");
 		currentLevel = 0;

@@ -83,7 +83,7 @@ public class RocketScript : MonoBehaviour
            
 			// SendMessage throws if no GameManager component sits on the manager object.
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("SubtractDamage", damageValue);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 		}
 		
 		// Shield hits add the hit effect and route damage to the shields instead.
@@ -96,7 +96,7 @@ public class RocketScript : MonoBehaviour
             Instantiate (hitEffect, transform.position, transform.rotation);
 			
 			GameManager.gameObject.GetComponent("GameManager").SendMessage("ShieldDamage", damageValue);
-			audio.PlayOneShot(kaboom);
+			AudioSource.PlayClipAtPoint(kaboom, transform.position);
 		
 		}
 		
@@ -114,7 +114,7 @@ public class RocketScript : MonoBehaviour
                 Instantiate (explosion, transform.position, transform.rotation);
              PowerUp(); // Test to see if it drops a powerup
 			 Destroy(gameObject);
-			 audio.PlayOneShot(kaboom);
+			 AudioSource.PlayClipAtPoint(kaboom, transform.position);
 			 
 			 GameManager.gameObject.GetComponent("GameManager").SendMessage("AddScore", pointValue);
 		}

@@ -43,7 +43,7 @@ namespace UnityEngine
 		internal static readonly List<Repeat> invokes = new List<Repeat>();
 		internal static string pendingLevel;
 		internal static bool makingPrefab;
-		static readonly List<Routine> routines = new List<Routine>();
+		internal static readonly List<Routine> routines = new List<Routine>();
 		static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 		static List<Component> sleeping;
 		static int frame;

@@ -123,6 +123,7 @@ namespace UnityEngine
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.invokes.Add(new Engine.Repeat { owner = this, method = methodName, due = Time.time + time, rate = repeatRate });
 		public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(r => r.owner == (object)this && r.method == methodName);
+		public void StopAllCoroutines() => Engine.routines.RemoveAll(r => r.owner == (object)this);
 
 		public static void print(object message) => Debug.Log(message);
 	}

@@ -173,6 +173,7 @@ namespace UnityEngine
 		public void Play() => isPlaying = true;
 		public void Stop() => isPlaying = false;
 		public void PlayOneShot(AudioClip clip) { }
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 	}
 
 	public class AudioClip : Object { }

@@ -151,6 +151,11 @@ public class JobTests : Play
 		Assert.Empty(Tagged("largeAsteroid"));
 		Assert.Equal(6, Tagged("smallAsteroid").Length);
 		Assert.Equal(25, GameManager.score);
+		var sparks = Named("HitEffect(Clone)").GetComponent<ParticleEmitter>();
+		Assert.True(sparks.emit);
+		Assert.False(Saucer.GetComponent<WB_PlayerScript2>().bullet.GetComponent<BulletScript>().hitEffect.emit);
+		Engine.Run(0.1f);
+		Assert.False(sparks.emit);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -291,6 +296,10 @@ public class JobTests : Play
 		DropShield();
 		Transform blast = Spawner.siloPrefab.GetComponent<MissleSiloScript>().rocket.GetComponent<RocketScript>().explosion;
 		Place(blast, Saucer.transform.position + new Vector3(1.25f, 0, 0));
+		Engine.Run(0.1f);
+		Assert.Equal(70, GameManager.playerHealth);
+		Engine.Run(2);
+		Place(blast, Saucer.transform.position + new Vector3(2.8f, 0, 0));
 		Engine.Run(0.1f);
 		Assert.Equal(70, GameManager.playerHealth);
 		Assert.Empty(Engine.Errors);

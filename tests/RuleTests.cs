@@ -145,6 +145,63 @@ public class RuleTests : Play
 		Shoot(crystal);
 		Engine.Run(0.1f);
 		Assert.Equal(80, GameManager.playerHealth);
+		crystal = Place(Spawner.crystal, Saucer.transform.position + new Vector3(0, -2.8f, 0));
+		Engine.Frame();
+		Shoot(crystal);
+		Engine.Run(0.1f);
+		Assert.Equal(80, GameManager.playerHealth);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void ACrystalsBurstReachesRocketsSkipsUntaggedThingsAndPaysAnEarlierBullet()
+	{
+		StartLevel1();
+		Vector3 spot = new Vector3(-4, -2, 0);
+		Place(Saucer.GetComponent<WB_PlayerScript2>().bullet, spot);
+		GameObject crystal = Place(Spawner.crystal, spot);
+		GameObject rocket = Place(Spawner.siloPrefab.GetComponent<MissleSiloScript>().rocket, spot + new Vector3(2, 0, 0));
+		Engine.Run(0.1f);
+		Assert.Empty(Engine.Errors);
+		Assert.True(crystal == null);
+		Assert.True(rocket == null);
+		Assert.Equal(50, GameManager.score);
+
+		crystal = Place(Spawner.crystal, spot);
+		Place(Spawner.asteroidA.GetComponent<AsteroidScript1>().healthUp, spot);
+		Engine.Run(0.1f);
+		Assert.False(crystal == null);
+		new GameObject("Rock").AddComponent<Collider>().transform.position = Saucer.transform.position + new Vector3(1, 2, 0);
+		crystal = Place(Spawner.crystal, Saucer.transform.position + new Vector3(1, 0, 0));
+		Engine.Run(0.1f);
+		Assert.True(crystal == null);
+	}
+
+	[Fact]
+	public void QuittingDuringTheLevelEndStaysAtTheMenuAndTheNextGameGetsItsWaves()
+	{
+		StartLevel1();
+		WaitForWave();
+		foreach (GameObject enemy in Tagged("largeAsteroid"))
+			Object.Destroy(enemy);
+		GameManager.phase = 15;
+		Engine.Frame();
+		Manager.SendMessage("levelPhase");
+		Engine.Run(1.1f);
+		Assert.True(Saucer.GetComponent<WB_PlayerScript2>().endLevel1);
+		Manager.SendMessage("levelPhase");
+		Manager.SendMessage("levelPhase");
+		Engine.Press(KeyCode.Escape);
+		Engine.Frame();
+		Engine.ClickButton("Quit Game");
+		Engine.Frame();
+		Engine.Run(9);
+		Assert.Equal("MainMenu", Engine.LevelName);
+		Engine.ClickButton("Easy");
+		Engine.Frame();
+		Engine.Run(6.1f);
+		WaitForWave();
+		Assert.Equal(1, GameManager.phase);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -207,6 +264,21 @@ public class RuleTests : Play
 		Engine.Run(0.1f);
 		Assert.True(hazard == null);
 		Assert.Equal(points, GameManager.score);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void AnAstronautBouncesOffAnAsteroid()
+	{
+		StartLevel1();
+		GameObject astronaut = Place(Spawner.astronaut, new Vector3(-4, -2, 0));
+		Engine.Run(0.2f);
+		Assert.True(astronaut.transform.position.x > -4);
+		Place(Spawner.asteroidA, astronaut.transform.position);
+		Engine.Frame();
+		Vector3 touched = astronaut.transform.position;
+		Engine.Run(0.5f);
+		Assert.True(astronaut.transform.position.x < touched.x);
 		Assert.Empty(Engine.Errors);
 	}
 
