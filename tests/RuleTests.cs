@@ -175,6 +175,7 @@ public class RuleTests : Play
 		crystal = Place(Spawner.crystal, Saucer.transform.position + new Vector3(1, 0, 0));
 		Engine.Run(0.1f);
 		Assert.True(crystal == null);
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]
