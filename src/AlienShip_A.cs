@@ -60,7 +60,6 @@ InvokeRepeating("Shoot", fireDelay, weaponSpeed);
 }
 
 public void  Update (){
-bool gg = true;
 //move
 transform.Translate(direction * speed * Time.deltaTime, Space.World);
 
@@ -68,9 +67,8 @@ transform.Translate(direction * speed * Time.deltaTime, Space.World);
 if(transform.position.y >= vertMax  || transform.position.y <= vertMin  || transform.position.x >= horizMax || transform.position.x <= horizMin)
 	{
         
-		float PosY = Random.Range(vertMin, vertMax);
         Vector3 newPos = transform.position;
-        newPos.y = PosY;
+        newPos.y = Random.Range(vertMin, vertMax);
         transform.position = newPos;
             
             
@@ -85,13 +83,12 @@ if(transform.position.y >= vertMax  || transform.position.y <= vertMin  || trans
              transRandB = false;
             }
              
-                if (transRandB == gg)
+                if (transRandB == true)
                     {
                     // Placed one unit inside the bound so the bound check does not fire again next
                     // frame. Direction and rotation must be changed together.
-                    float PosX = horizMin + 1;
                     Vector3 leftPos = transform.position;
-                    leftPos.x = PosX;
+                    leftPos.x = horizMin + 1;
                     transform.position = leftPos;
                     direction = new Vector3(1,0,0);
                     transform.rotation = Quaternion.Euler(0, 270, 90);
@@ -99,9 +96,8 @@ if(transform.position.y >= vertMax  || transform.position.y <= vertMin  || trans
                     
                 if(transRandB == false)
                     {
-                    float PosX = horizMax - 1;
                     Vector3 rightPos = transform.position;
-                    rightPos.x = PosX;
+                    rightPos.x = horizMax - 1;
                     transform.position = rightPos;
                     direction = new Vector3(-1,0,0);
                     transform.rotation = Quaternion.Euler(0, -270, -90);
@@ -112,9 +108,8 @@ if(transform.position.y >= vertMax  || transform.position.y <= vertMin  || trans
             // stays in the z = 0 plane.
             if (transform.position.z >= 0 || transform.position.z <= 0){
             
-                float posZ = 0;
                 Vector3 pos = transform.position;
-                pos.z = posZ;
+                pos.z = 0;
                 transform.position = pos;
 	
             } 

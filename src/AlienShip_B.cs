@@ -70,24 +70,21 @@ transform.Translate(direction * speed * Time.deltaTime, Space.World);
 if(transform.position.y >= vertMax  || transform.position.y <= vertMin  || transform.position.x >= horizMax || transform.position.x <= horizMin){
         // Restarts at the bottom edge. Update moves before checking bounds, so the ship leaves
         // vertMin before the next check instead of resetting every frame.
-        float PosY = vertMin;
         Vector3 newPosY = transform.position;
-        newPosY.y = PosY;
+        newPosY.y = vertMin;
         transform.position = newPosY;
         // With the defaults, x falls between -5.5 and 4.5, one unit narrower on the right than on
         // the left.
-        float PosX= Random.Range(horizMin + 1, horizMax - 2);
         Vector3 newPosX = transform.position;
-        newPosX.x = PosX;
+        newPosX.x = Random.Range(horizMin + 1, horizMax - 2);
         transform.position = newPosX;
 	}
     
             // Always true except for a NaN z, so z is pinned to 0 every frame.
             if (transform.position.z >= 0 || transform.position.z <= 0){
             
-                float posZ = 0;
                 Vector3 pos = transform.position;
-                pos.z = posZ;
+                pos.z = 0;
                 transform.position = pos;
 	
             } 

@@ -143,15 +143,13 @@ public class AsteroidScript1 : MonoBehaviour {
 		{	
 			// Moving to vertMin does not retrigger the wrap, because the next frame's upward move
 			// lifts y just above vertMin.
-			float asteroidNewY = vertMin;      
 			Vector3 temp = transform.position;
-			temp.y = asteroidNewY;
+			temp.y = vertMin;
 			transform.position = temp;
 			
 			// x lands in [horizMin + 1, horizMax - 3], e.g. [-6.5, 4.5] with the defaults.
-			float asteroidNewX = Random.Range(horizMin + 1, horizMax - 3);      
 			temp = transform.position;
-			temp.x = asteroidNewX;
+			temp.x = Random.Range(horizMin + 1, horizMax - 3);
 			transform.position = temp;
 			
 			// Int range: the new sideways drift is -1, 0 or 1.
@@ -162,9 +160,8 @@ public class AsteroidScript1 : MonoBehaviour {
 		// frame.
 		if (transform.position.z >= 0 || transform.position.z <= 0)
 		{
-			float asteroidNewZ = 0;
 			Vector3 temp = transform.position;
-			temp.z = asteroidNewZ;
+			temp.z = 0;
 			transform.position = temp;
 		}
 		

@@ -148,15 +148,13 @@ public class Astronauts : MonoBehaviour {
 			if(transRandB == 1)
 			{	
 				// Set it above the bottom boundary, and move it a bit inside the boundaries on the x axis
-				float bubbleNewY = vertMin + 1;      
 				Vector3 temp = transform.position;
-				temp.y = bubbleNewY;
+				temp.y = vertMin + 1;
 				transform.position = temp;
 				
 				// With the defaults x lands in [-7, 7].
-				float bubbleNewX = Random.Range(horizMin + 1, horizMax - 1);      
 				temp = transform.position;
-				temp.x = bubbleNewX;
+				temp.x = Random.Range(horizMin + 1, horizMax - 1);
 				transform.position = temp;
 				
 				// Set a default direction for this scenario
@@ -165,14 +163,12 @@ public class Astronauts : MonoBehaviour {
 			else if(transRandB == 2)
 			{	
 				// Set it below the top boundary, and move it a bit inside the boundaries on the x axis
-				float bubbleNewY = vertMax - 1;      
 				Vector3 temp = transform.position;
-				temp.y = bubbleNewY;
+				temp.y = vertMax - 1;
 				transform.position = temp;
 				
-				float bubbleNewX = Random.Range(horizMin + 1, horizMax - 1);      
 				temp = transform.position;
-				temp.x = bubbleNewX;
+				temp.x = Random.Range(horizMin + 1, horizMax - 1);
 				transform.position = temp;
 				
 				// Set a default direction for this scenario
@@ -181,16 +177,14 @@ public class Astronauts : MonoBehaviour {
 			else if(transRandB == 3)
 			{
 				// Set it to the right of the left boundary, and move it a bit inside the boundaries on the y axis
-				float bubbleNewY= Random.Range(vertMin + 1, vertMax - 1);      
 				Vector3 temp = transform.position;
-				temp.y = bubbleNewY;
+				temp.y = Random.Range(vertMin + 1, vertMax - 1);
 				transform.position = temp;
 				
 				// Placed 1 unit inside the left edge, so the up-right move carries it across the
 				// field.
-				float bubbleNewX = horizMin + 1;      
 				temp = transform.position;
-				temp.x = bubbleNewX;
+				temp.x = horizMin + 1;
 				transform.position = temp;
 				
 				// Set a default direction for this scenario
@@ -199,16 +193,14 @@ public class Astronauts : MonoBehaviour {
 			else if(transRandB == 4)
 			{	
 				// Set it to the left of the right boundary, and move it a bit inside the boundaries on the y axis
-				float bubbleNewY = Random.Range(vertMin + 1, vertMax - 1);      
 				Vector3 temp = transform.position;
-				temp.y = bubbleNewY;
+				temp.y = Random.Range(vertMin + 1, vertMax - 1);
 				transform.position = temp;
 				
 				// Placed 1 unit inside the right edge, so the down-left move carries it back
 				// across.
-				float bubbleNewX = horizMax - 1;      
 				temp = transform.position;
-				temp.x = bubbleNewX;
+				temp.x = horizMax - 1;
 				transform.position = temp;
 				
 				// Set a default direction for this scenario
@@ -221,9 +213,8 @@ public class Astronauts : MonoBehaviour {
 		// True for every ordinary z, so the astronaut is pinned to the z = 0 plane every frame.
 		if (transform.position.z >= 0 || transform.position.z <= 0)
 		{
-			float astronautNewZ = 0;
 			Vector3 temp = transform.position;
-			temp.z = astronautNewZ;
+			temp.z = 0;
 			transform.position = temp;
 		}
 				

@@ -5,10 +5,6 @@ using UnityEngine;
 [System.Serializable]
 public class DelayedDestroy : MonoBehaviour
 {
-	public DelayedDestroy()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Both coroutines run at once, so InitialPause does not delay cleanup. The object goes 2 s

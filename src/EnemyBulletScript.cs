@@ -24,10 +24,6 @@ public class EnemyBulletScript : MonoBehaviour
 	public Transform hitEffect;
 
 
-	public EnemyBulletScript()
-	{
-	}
-
 	public virtual void Start()
 	{
 		manager = GameObject.FindGameObjectsWithTag("GameManager");
@@ -45,9 +41,8 @@ public class EnemyBulletScript : MonoBehaviour
 		// Snaps the bullet back onto the z = 0 plane once it drifts 0.1 or more off it.
 		if (transform.position.z >= 0.1f || transform.position.z <= -0.1f)
 		{
-			float zTranslate = 0;
 			Vector3 tempPosition = transform.position;
-			tempPosition.z = zTranslate;
+			tempPosition.z = 0;
 			transform.position = tempPosition;
 		}
 	}

@@ -11,10 +11,6 @@ public class ExtraLifePowerUpScript : MonoBehaviour
 
 	public GameObject GameManager;
 
-	public ExtraLifePowerUpScript()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Needs at least one object tagged GameManager in the scene, or indexing [0] throws. The

@@ -55,10 +55,6 @@ public class FooFighter : MonoBehaviour
 	private int odds;
 
 
-	public FooFighter()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Fixed orientation set here, overriding whatever rotation the prefab had.
@@ -76,13 +72,11 @@ public class FooFighter : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool gg = true;
 	    transform.Translate(direction * speed * Time.deltaTime, Space.World);
         if (transform.position.y >= vertMax || transform.position.y <= vertMin || transform.position.x >= horizMax || transform.position.x <= horizMin)
         {
-            float promoteY = UnityEngine.Random.Range(vertMin, vertMax);
             Vector3 tempA = transform.position;
-            tempA.y = promoteY;
+            tempA.y = UnityEngine.Random.Range(vertMin, vertMax);
             transform.position = tempA;
             // The int overload excludes the max, giving 1..19. Values 1..10 pick the left edge (10
             // of 19), and 11..19 pick the right.
@@ -91,21 +85,19 @@ public class FooFighter : MonoBehaviour
                 transRandB = true;
             if (transRandA >= 11)
                 transRandB = false;
-            if (transRandB == gg)
+            if (transRandB == true)
             {
                 // Respawns one unit inside the edge so the bounds check does not fire again next
                 // frame. With horizMin -8, x becomes -7.
-                float promoteXA = horizMin + 1f;
                 Vector3 tempB = transform.position;
-                tempB.x = promoteXA;
+                tempB.x = horizMin + 1f;
                 transform.position = tempB;
                 direction = new Vector3(1, 0, 0);
             }
             if (transRandB == false)
             {
-                float promoteXB = horizMax - 1f;
                 Vector3 tempC = transform.position;
-                tempC.x = promoteXB;
+                tempC.x = horizMax - 1f;
                 transform.position = tempC;
                 direction = new Vector3(-1, 0, 0);
             }
@@ -113,16 +105,14 @@ public class FooFighter : MonoBehaviour
         // True for any non-NaN z, so the ship is kept on the z = 0 plane every frame.
         if (transform.position.z >= 0 || transform.position.z <= 0)
         {
-            float zTranslate = 0;
             Vector3 tempPosition = transform.position;
-            tempPosition.z = zTranslate;
+            tempPosition.z = 0;
             transform.position = tempPosition;
         }
 	}
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool g = true;
 		if (other.gameObject.tag == "Player")
 		{
 			if (explosion)
@@ -141,7 +131,7 @@ public class FooFighter : MonoBehaviour
 		            UnityRuntimeServices.Invoke(GameManager.gameObject.GetComponent("GameManager"), "ShieldDamage", new object[] { damageValue }, typeof(MonoBehaviour));
 		            Instantiate(hitEffect, transform.position, transform.rotation);
 		            audio.PlayOneShot(hitSound);
-		            if (transRandB == g) transRandB = false;
+		            if (transRandB == true) transRandB = false;
 		            else if (transRandB == false) transRandB = true;
 			    }
 		
@@ -189,15 +179,15 @@ public class FooFighter : MonoBehaviour
 	{
 		// The int Range excludes the max, so odds is 1..5000. The drop ranges do not overlap, so
 		// at most one power-up spawns.
-		odds = UnityEngine.Random.Range(1, ((5000 + 1)));
+		odds = UnityEngine.Random.Range(1, 5001);
 		// 100 of 5000 values, a 2% chance.
 		if (odds >= 3900 && odds < 4000)
-			healthPU = (GameObject)Instantiate(healthUp, (transform.position), GameManager.transform.rotation);
+			healthPU = (GameObject)Instantiate(healthUp, transform.position, GameManager.transform.rotation);
 		// Also 100 values, 2%.
 		if (odds >= 4200 && odds < 4300)
-			shieldsPU = (GameObject)Instantiate(sheildsUp, (transform.position), GameManager.transform.rotation);
+			shieldsPU = (GameObject)Instantiate(sheildsUp, transform.position, GameManager.transform.rotation);
 		// 4980..5000 inclusive is 21 values, about 0.42%.
-		if (odds >= 4980 && odds < ((5000 + 1)))
-			livesPU = (GameObject)Instantiate(livesUp, (transform.position), GameManager.transform.rotation);
+		if (odds >= 4980 && odds < 5001)
+			livesPU = (GameObject)Instantiate(livesUp, transform.position, GameManager.transform.rotation);
 	}
 }

@@ -437,7 +437,6 @@ public class GameManager : MonoBehaviour
 	public void Scene1Reset() {
 		fadingMusic = true;
 		Screen.showCursor = true;
-		var tempScore = score;
 		score = 0;
 		playerLives = 3;
 		playerHealth = 100.0f;
@@ -521,7 +520,6 @@ public class GameManager : MonoBehaviour
 				playerLives = 0;
 				Application.LoadLevel("LoseScreen");
 				Screen.showCursor = true;
-				var tempScore = score;
 				ResetGame();
 				score = 0;
 				playerLives = 3;

@@ -59,10 +59,9 @@ public class RocketScript : MonoBehaviour
 		// True for every z, so the rocket is always pinned to the z = 0 plane.
 		if (transform.position.z >= 0 || transform.position.z <= 0)
 		{
-		float newZ = 0;
 			
 		Vector3 tempPos = transform.position;
-		tempPos.z = newZ;
+		tempPos.z = 0;
 		transform.position = tempPos;
 		}
 		

@@ -201,8 +201,7 @@ public partial class SceneManager : MonoBehaviour
 	public SceneManager()
 	{
 		// Defaults allow 1 to 10 asteroids. The Inspector can override both values.
-		float startMin = 1f;
-		minAsteroids = (int)startMin;
+		minAsteroids = 1;
 		maxAsteroids = 10;
 		difficulty = "null";
 	}

@@ -49,13 +49,11 @@ public class WB_PlayerScript2 : MonoBehaviour {
 		
 		Vector3 position = transform.position;
 		// Keeps the saucer inside the play area before any other movement this frame.
-		float clampedX = Mathf.Clamp(position.x,horizMin,horizMax);
-		position.x = clampedX;
+		position.x = Mathf.Clamp(position.x,horizMin,horizMax);
 		transform.position = position;
 		
 		position = transform.position;
-		float clampedY = Mathf.Clamp(position.y,vertMin,vertMax);
-		position.y = clampedY;
+		position.y = Mathf.Clamp(position.y,vertMin,vertMax);
 		transform.position = position;
 		
 		// End-of-level sequence: drift toward (0, -3.5) by 0.01 per frame while shrinking by 0.001
