@@ -37,7 +37,7 @@ public class Crystal : MonoBehaviour
 	int totalDamage;
 	object actionScript;
 	
-	float asteroidSpeed = 1;
+	float speed = 1;
 	int rotRandX = 1;
 	int rotRandY = 1;
 	
@@ -47,7 +47,7 @@ public class Crystal : MonoBehaviour
 	public virtual void  Start (){
 		manager = GameObject.FindGameObjectsWithTag("GameManager");
 		GameManager = manager[0];
-		asteroidSpeed = UnityEngine.Random.Range (speedMin,speedMax);
+		speed = UnityEngine.Random.Range (speedMin,speedMax);
 		rotRandX = UnityEngine.Random.Range (rotXMin, rotXMax);
 		rotRandY = UnityEngine.Random.Range (rotYMin, rotYMax);
 		
@@ -63,9 +63,9 @@ public class Crystal : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update (){
 		// Moves in world space so the spin below does not bend the path; upward speed is 1 times
-		// asteroidSpeed, sideways is transRandB times it.
-		transform.Translate ( new Vector3(transRandB,1,0)*asteroidSpeed* Time.deltaTime , Space.World );
-		transform.Rotate ( new Vector3(rotRandX, rotRandY, 0) * Time.deltaTime * asteroidSpeed);
+		// speed, sideways is transRandB times it.
+		transform.Translate ( new Vector3(transRandB,1,0)*speed* Time.deltaTime , Space.World );
+		transform.Rotate ( new Vector3(rotRandX, rotRandY, 0) * Time.deltaTime * speed);
 		
 		
 		
@@ -115,7 +115,7 @@ public class Crystal : MonoBehaviour
 		
 		foreach (Collider col in hitColliders) {
 			if(col.CompareTag("Player")){
-				actionScript = (WB_PlayerScript2) col.GetComponent(typeof(WB_PlayerScript2));
+				actionScript = col.GetComponent(typeof(WB_PlayerScript2));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -130,7 +130,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("shields")){
-				actionScript = (ShieldScript) col.GetComponent(typeof(ShieldScript));
+				actionScript = col.GetComponent(typeof(ShieldScript));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -145,7 +145,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("largeAsteroid")){
-				actionScript = (AsteroidScript1) col.GetComponent(typeof(AsteroidScript1));
+				actionScript = col.GetComponent(typeof(AsteroidScript1));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -156,7 +156,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("smallAsteroid")){
-				actionScript = (AsteroidScript1) col.GetComponent(typeof(AsteroidScript1));
+				actionScript = col.GetComponent(typeof(AsteroidScript1));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -165,7 +165,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("crystal")){
-				actionScript = (Crystal) col.GetComponent(typeof(Crystal));
+				actionScript = col.GetComponent(typeof(Crystal));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -174,7 +174,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("alienShipA")){
-				actionScript = (AlienShip_A) col.GetComponent(typeof(AlienShip_A));
+				actionScript = col.GetComponent(typeof(AlienShip_A));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -183,7 +183,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("alienShipB")){
-				actionScript = (AlienShip_B) col.GetComponent(typeof(AlienShip_B));
+				actionScript = col.GetComponent(typeof(AlienShip_B));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -192,7 +192,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("airplane")){
-				actionScript = (Airplane) col.GetComponent(typeof(Airplane));
+				actionScript = col.GetComponent(typeof(Airplane));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -201,7 +201,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("fooFighter")){
-				actionScript = (FooFighter) col.GetComponent(typeof(FooFighter));
+				actionScript = col.GetComponent(typeof(FooFighter));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -210,7 +210,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("rocket")){
-				actionScript = (RocketScript) col.GetComponent(typeof(RocketScript));
+				actionScript = col.GetComponent(typeof(RocketScript));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);
@@ -219,7 +219,7 @@ public class Crystal : MonoBehaviour
 			}
 			
 			if(col.CompareTag("satellite")){
-				actionScript = (AsteroidScript1) col.GetComponent(typeof(AsteroidScript1));
+				actionScript = col.GetComponent(typeof(AsteroidScript1));
 				proximity = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(RuntimeServices.InvokeBinaryOperator("op_Subtraction", center, UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(actionScript, "transform"), "position")), "magnitude"));
 				
 				effect = 1 - (proximity/radius);

@@ -32,7 +32,7 @@ public class PlanetScript : MonoBehaviour {
 		
 		// Drift and growth are per frame, not scaled by deltaTime, so speed depends on frame rate.
 		Vector3 tempPos = transform.position;
-		tempPos.x = transform.position.x + ((-.01f));
+		tempPos.x = transform.position.x - .01f;
 		transform.position = tempPos;
 	
 		// Holds the planet at endXPosition, so it never reaches -11.5 unless buggerOff lowers the
