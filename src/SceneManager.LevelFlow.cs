@@ -121,7 +121,4 @@ public partial class SceneManager : MonoBehaviour {
             }
         }
     }
-
-    public virtual void Main() {
-    }
 }

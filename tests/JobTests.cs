@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of JOBS.md, each run from the job's start.</summary>
+/// <summary>One test a job the game offers, each run from the job's start.</summary>
 public class JobTests : Play
 {
 	[Fact]
